@@ -1,7 +1,7 @@
 using System;
 using RepositoryFramework.Logic.Exceptions;
 using RepositoryFramework.Logic.Validators;
-using RepositoryFramework.Repository;
+using RepositoryFramework;
 
 namespace RepositoryFramework.Logic.Services
 {

@@ -9,7 +9,7 @@ namespace Portal.Logic.Bootstraper
     /// </summary>
     public class LogicAutoMapper : Profile
     {
-        protected override void Configure()
+        public LogicAutoMapper()
         {
             CreateMap<FluentValidation.Results.ValidationResult, ValidationResult>()
                 .ForMember(dest => dest.Errors, opt => opt.MapFrom(m => m.Errors));

@@ -7,7 +7,7 @@ namespace Portal.Logic.Bootstraper
     /// Registers types from this assembly by name suffix alone, so a class only resolves by its
     /// interfaces if its name ends in one of these suffixes.
     /// </summary>
-    public class LogicRegistrationModule : Module
+    public class LogicRegistrationModule : Autofac.Module
     {
         protected override void Load(ContainerBuilder builder)
         {

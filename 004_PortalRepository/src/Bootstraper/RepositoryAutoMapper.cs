@@ -5,7 +5,7 @@ namespace Portal.Repository.Bootstraper
 {
     public class RepositoryAutoMapper : Profile
     {
-        protected override void Configure()
+        public RepositoryAutoMapper()
         {
             // Id is ignored so mapping from an interface never overwrites the key of the target
             // entity; keys stay owned by the store.

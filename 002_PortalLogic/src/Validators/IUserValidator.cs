@@ -1,0 +1,8 @@
+using Portal.Model;
+
+namespace Portal.Logic.Validators
+{
+    public interface IUserValidator : RepositoryFramework.Validators.IValidator<IUser>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using RepositoryFramework;
+
+namespace Portal.Repository
+{
+    public interface IPortalUnitOfWorkProvider : IUnitOfWorkProvider<IPortalUnitOfWork>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Portal.Model;
+
+namespace Portal.Repository
+{
+    public interface IUserRepository
+    {
+        IUser GetBy(string login);
+
+        IUser AddOrUpdate(IUser user);
+    }
+}

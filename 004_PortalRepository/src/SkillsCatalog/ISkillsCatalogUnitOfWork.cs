@@ -1,0 +1,9 @@
+using RepositoryFramework;
+
+namespace Portal.Repository.SkillsCatalog
+{
+    public interface ISkillsCatalogUnitOfWork : IUnitOfWork
+    {
+        ICurriculumVitaeRepository CurriculumVitaeRepository { get; }
+    }
+}

@@ -1,0 +1,8 @@
+using RepositoryFramework;
+
+namespace Portal.Repository.SkillsCatalog
+{
+    public interface ISkillsCatalogUnitOfWorkProvider : IUnitOfWorkProvider<ISkillsCatalogUnitOfWork>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Portal.Models.SkillsCatalog
+{
+    public interface ICurriculumVitae
+    {
+        DateTime UpdatedOn { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Portal.Models.SkillsCatalog
+{
+    public interface IEmployer
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Portal.Models.SkillsCatalog
+{
+    public interface IProjectPreview
+    {
+        string Position { get; }
+    }
+}
