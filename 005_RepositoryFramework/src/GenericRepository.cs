@@ -25,7 +25,7 @@ namespace RepositoryFramework
         }
 
         /// <summary>
-        /// includeProperties names navigation properties to load with the result, comma separated.
+        /// includeProperties names a navigation path to load with the result.
         /// </summary>
         protected IEnumerable<TEntity> Get(Expression<Func<TEntity, bool>> filter = null, string includeProperties = "")
         {
@@ -34,9 +34,9 @@ namespace RepositoryFramework
             {
                 query = query.Where(filter);
             }
-            foreach (var includeProperty in includeProperties.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            if (!string.IsNullOrEmpty(includeProperties))
             {
-                query = query.Include(includeProperty.Trim());
+                query = query.Include(includeProperties);
             }
             return query.ToList();
         }
