@@ -27,6 +27,7 @@ namespace Portal.Tests
             Assert.True(user.Id > 0);
             Assert.Equal(user.Id, Composition.Resolve<IUserProvider>().GetUser(@"CORP\john.smith").Id);
             Assert.Equal(user.Id, Composition.Resolve<IUserService>().GetBy(@"corp\JOHN.SMITH").Id);
+            Assert.Equal(user.Id, Composition.Resolve<IUserService>().AddOrUpdate(new User { Login = @"corp\JOHN.SMITH" }).Id);
             Assert.Null(provider.GetUser(" "));
         }
 
@@ -54,6 +55,10 @@ namespace Portal.Tests
             var stored = service.GetUserContactInfosBy(user.Login).Single();
             Assert.Equal("123 456 789", stored.Value);
             Assert.Equal(ContactInfoType.Phone, stored.Type);
+            var other = Composition.Resolve<IUserProvider>().GetUser(@"CORP\other.user");
+            var otherPhone = service.AddOrUpdate(other, new ContactInfo { Id = stored.Id, Type = ContactInfoType.Phone, Value = "999 888 777" });
+            Assert.NotEqual(stored.Id, otherPhone.Id);
+            Assert.Equal("123 456 789", service.GetUserContactInfosBy(user.Login).Single().Value);
         }
 
         [Fact]

@@ -30,9 +30,9 @@ namespace Portal.Repository
                 throw new System.ArgumentNullException("user");
             }
 
-            // Matches on Id alone; a new item with Id 0 matches nothing and is inserted, and an
-            // existing row keeps its current UserId.
-            var existingContactInfo = Get(i => i.Id == contactInfo.Id).FirstOrDefault();
+            // Matches on Id among the given user's rows; a new item with Id 0, or an Id of another
+            // user's row, matches nothing and is inserted for this user.
+            var existingContactInfo = Get(i => i.Id == contactInfo.Id && i.UserId == user.Id).FirstOrDefault();
             if (existingContactInfo != null)
             {
                 contactInfo.MapUpdate(existingContactInfo);

@@ -30,9 +30,8 @@ namespace Portal.Repository
                 return null;
             }
 
-            // This lookup compares logins exactly, unlike GetBy, so a case-only difference inserts
-            // a new row.
-            var u = Get(_ => _.Login == user.Login).FirstOrDefault();
+            // Logins are compared as in GetBy, so a case-only difference updates the existing row.
+            var u = Get(_ => _.Login.ToLower() == user.Login.ToLower()).FirstOrDefault();
 
             if(u != null)
             {
