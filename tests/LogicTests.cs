@@ -39,6 +39,7 @@ namespace Portal.Tests
         [InlineData("+48 123 456 789", true)]
         [InlineData("12 345 67 89", true)]
         [InlineData("+4812 345-67-89", true)]
+        [InlineData("12-345 67 89", true)]
         [InlineData("12", false)]
         [InlineData("123 456 78", false)]
         [InlineData("+49 123 456 789", false)]

@@ -16,7 +16,7 @@ namespace Portal.Logic.Validators
             // Phones must be in one of two digit groupings, 3-3-3 or 2-3-2-2, with an optional +48
             // prefix. Spaces or dashes may separate the groups.
             RuleFor(x => x.Value)
-                .Matches(@"^(\+48\s+)?\d{3}(\s*|\-)\d{3}(\s*|\-)\d{3}$|^(\+48\s*)?\d{2}\s*\d{3}(\s*|\-)\d{2}(\s*|\-)\d{2}$")
+                .Matches(@"^(\+48\s+)?\d{3}(\s*|\-)\d{3}(\s*|\-)\d{3}$|^(\+48\s*)?\d{2}(\s*|\-)\d{3}(\s*|\-)\d{2}(\s*|\-)\d{2}$")
                 .When(x => x.Type == ContactInfoType.Phone);
         }
     }
