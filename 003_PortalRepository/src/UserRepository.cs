@@ -93,10 +93,10 @@ namespace Portal.Repository
                 cmd.Parameters["@login"].Value = user.Login;
                                
                 cmd.Parameters.Add("@firstname", SqlDbType.VarChar);
-                cmd.Parameters["@firstname"].Value = user.FirstName;
+                cmd.Parameters["@firstname"].Value = (object)user.FirstName ?? DBNull.Value;
                 
                 cmd.Parameters.Add("@lastname", SqlDbType.VarChar);
-                cmd.Parameters["@lastname"].Value = user.LastName;
+                cmd.Parameters["@lastname"].Value = (object)user.LastName ?? DBNull.Value;
 
                 var dateTable = this.ExecuteToDataTable(cmd, "User");
                 var entity = GetEntity(dateTable);
