@@ -79,6 +79,7 @@ namespace Portal.Tests
             Assert.Equal(new[] { "@login", "@ids" }, parameters.Select(p => p.Name));
             Assert.Equal(new object[] { "jane", null }, parameters.Select(p => p.Value));
             Assert.Empty(((Filter)null).GetSqlParameters());
+            Assert.Equal(new[] { "@login", "@ids" }, ((IBaseFilter)new Filter()).GetSqlParameters().Select(p => p.Name));
         }
 
         [Fact]

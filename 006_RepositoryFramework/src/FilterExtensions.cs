@@ -23,9 +23,9 @@ namespace RepositoryFramework
             var parameters = new List<NameValue<string, object>>();
             if (filter != null)
             {
-                // Properties come from the static type T, not the runtime type, so properties
-                // declared only on a subclass are skipped when T is a base type.
-                var properties = typeof(T).GetProperties();
+                // Properties come from the runtime type, so a filter held as its base type or
+                // interface still gives its tagged properties.
+                var properties = filter.GetType().GetProperties();
                 foreach (var prop in properties)
                 {
                     // Untagged properties give null and are left out, so the result holds only
@@ -84,7 +84,7 @@ namespace RepositoryFramework
             if (filter == null)
                 throw new ArgumentNullException("filter");
 
-            // Uses the runtime type here, unlike GetSqlParameters, so the value comes from the
+            // Uses the runtime type here, as GetSqlParameters does, so the value comes from the
             // actual object.
             var type = filter.GetType();
             var properties = type.GetProperties();
