@@ -13,7 +13,7 @@ using RepositoryFramework.Exceptions;
 namespace Portal.Example
 {
     /// <summary>
-    /// The caller's part: joins the back end and runs its jobs for one logon.
+    /// Joins the back end and runs its services for one logon.
     /// Arguments: logon [phone] [e-mail]
     /// </summary>
     public static class Program
