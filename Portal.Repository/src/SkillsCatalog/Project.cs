@@ -33,6 +33,6 @@ namespace Portal.Repository.SkillsCatalog
         public virtual ICollection<CurriculumVitaeSkill> CurriculumVitaeSkill { get; set; }
         public virtual Employer Employer { get; set; }
         public virtual Industry Industry { get; set; }
-        public virtual Speciazlization Speciazlization { get; set; }
+        public virtual Specialization Specialization { get; set; }
     }
 }

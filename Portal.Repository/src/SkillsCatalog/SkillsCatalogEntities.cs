@@ -25,6 +25,6 @@ namespace Portal.Repository.SkillsCatalog
         public virtual DbSet<Industry> Industry { get; set; }
         public virtual DbSet<Project> Project { get; set; }
         public virtual DbSet<Skill> Skill { get; set; }
-        public virtual DbSet<Speciazlization> Speciazlization { get; set; }
+        public virtual DbSet<Specialization> Specialization { get; set; }
     }
 }

@@ -2,9 +2,9 @@ namespace Portal.Repository.SkillsCatalog
 {
     using System.Collections.Generic;
     
-    public partial class Speciazlization
+    public partial class Specialization
     {
-        public Speciazlization()
+        public Specialization()
         {
             // Starts empty so projects can be attached before the first save.
             this.Project = new HashSet<Project>();
