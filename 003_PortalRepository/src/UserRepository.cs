@@ -48,10 +48,10 @@ namespace Portal.Repository
                 cmd.Parameters.Add("@login", SqlDbType.VarChar);
                 cmd.Parameters["@login"].Value = login;
 
-                var dateTable = this.ExecuteToDataTable(cmd, "User");
+                var dataTable = this.ExecuteToDataTable(cmd, "User");
                 // Login is the lookup key, so at most the first matching row is returned; no rows
                 // gives null.
-                var entity = GetEntity(dateTable);
+                var entity = GetEntity(dataTable);
                 return entity;
             } 
         }
@@ -98,18 +98,18 @@ namespace Portal.Repository
                 cmd.Parameters.Add("@lastname", SqlDbType.VarChar);
                 cmd.Parameters["@lastname"].Value = (object)user.LastName ?? DBNull.Value;
 
-                var dateTable = this.ExecuteToDataTable(cmd, "User");
-                var entity = GetEntity(dateTable);
+                var dataTable = this.ExecuteToDataTable(cmd, "User");
+                var entity = GetEntity(dataTable);
                 return entity;
             } 
         }  
 
         public IUser GetEntity(DataTable dataTable)
         {
-            var entityies = GetEntities(dataTable);
-            if (entityies != null)
+            var entities = GetEntities(dataTable);
+            if (entities != null)
             {
-                return entityies.FirstOrDefault();
+                return entities.FirstOrDefault();
             }
             return null;
         }

@@ -52,12 +52,12 @@ namespace Portal.Repository
         /// </summary>
         public virtual ICollection<ContactInfo> ContactInfo
         {
-            get => _ContactInfo;
+            get => _contactInfo;
             set
             {
-                this._ContactInfo = value;
+                this._contactInfo = value;
             }
         }
-        private ICollection<ContactInfo> _ContactInfo;
+        private ICollection<ContactInfo> _contactInfo;
     }
 }

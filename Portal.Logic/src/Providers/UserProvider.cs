@@ -11,19 +11,19 @@ namespace Portal.Logic.Providers
     public class UserProvider : IUserProvider
     {
         private readonly IUserService _service;
-        private readonly IUserCreator _cretor;
+        private readonly IUserCreator _creator;
 
-        public UserProvider(IUserService service, IUserCreator cretor)
+        public UserProvider(IUserService service, IUserCreator creator)
         {
             if (service == null)
             {
                 throw new ArgumentNullException("service");
             }
-            if (cretor == null)
+            if (creator == null)
             {
                 throw new ArgumentNullException("creator");
             }
-            _cretor = cretor;
+            _creator = creator;
             _service = service;
         }
 
@@ -39,7 +39,7 @@ namespace Portal.Logic.Providers
             {
                 // A first-time logon is created from its text and saved at once in its own
                 // transaction, so later calls find it.
-                user = _cretor.From(logon);
+                user = _creator.From(logon);
                 user = _service.AddOrUpdate(user);
             }
             return user;

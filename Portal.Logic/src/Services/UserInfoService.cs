@@ -12,12 +12,12 @@ namespace Portal.Logic.Services
     public class UserInfoService : IUserInfoService
     {
         private readonly IContactInfoService _contactInfoService;
-        private readonly IUserInfoCreator _cretor;
+        private readonly IUserInfoCreator _creator;
         private readonly IPortalUnitOfWorkProvider _unitOfWorks;
         private readonly IUserService _userService;
 
         public UserInfoService(IPortalUnitOfWorkProvider unitOfWorks, IUserService userService,
-            IContactInfoService contactInfoService, IUserInfoCreator cretor)
+            IContactInfoService contactInfoService, IUserInfoCreator creator)
         {
             if (contactInfoService == null)
             {
@@ -31,13 +31,13 @@ namespace Portal.Logic.Services
             {
                 throw new ArgumentNullException("userService");
             }
-            if (cretor == null)
+            if (creator == null)
             {
-                throw new ArgumentNullException("cretor");
+                throw new ArgumentNullException("creator");
             }
             _unitOfWorks = unitOfWorks;
             _userService = userService;
-            _cretor = cretor;
+            _creator = creator;
             _contactInfoService = contactInfoService;
         }
 
@@ -46,7 +46,7 @@ namespace Portal.Logic.Services
             if (user == null)
                 return null;
             // A null from the creator ends the lookup with null.
-            var userInfo = _cretor.From(user);
+            var userInfo = _creator.From(user);
             if (userInfo == null)
                 return null;
             // Contacts are looked up by login, not by id.
