@@ -51,8 +51,7 @@ namespace Portal.Repository
                 var dataTable = this.ExecuteToDataTable(cmd, "User");
                 // Login is the lookup key, so at most the first matching row is returned; no rows
                 // gives null.
-                var entity = GetEntity(dataTable);
-                return entity;
+                return GetEntity(dataTable);
             } 
         }
 
@@ -99,8 +98,7 @@ namespace Portal.Repository
                 cmd.Parameters["@lastname"].Value = (object)user.LastName ?? DBNull.Value;
 
                 var dataTable = this.ExecuteToDataTable(cmd, "User");
-                var entity = GetEntity(dataTable);
-                return entity;
+                return GetEntity(dataTable);
             } 
         }  
 

@@ -70,8 +70,7 @@ namespace Portal.Repository
         /// </summary>
         public IEnumerable<IContactInfo> GetAllBy(string login)
         {
-            var contactInfos = this.Get(i => i.User.Login == login);
-            return contactInfos;
+            return this.Get(i => i.User.Login == login);
         }
     }
 }

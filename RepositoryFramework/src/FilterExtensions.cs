@@ -56,14 +56,13 @@ namespace RepositoryFramework
                 var a = attribute as SqlParameterAttribute;
                 if (a != null)
                 {
-                    var param = new NameValue<string, object>
+                    // The first matching attribute wins; AllowMultiple=false means there is only
+                    // one.
+                    return new NameValue<string, object>
                     (
                         name: a.Name,
                         value: filter.GetPropertyValue(prop.Name)
                     );
-                    // The first matching attribute wins; AllowMultiple=false means there is only
-                    // one.
-                    return param;
                 }
             }
 
@@ -88,12 +87,11 @@ namespace RepositoryFramework
             // actual object.
             var type = filter.GetType();
             var properties = type.GetProperties();
-            var value =
+            return
                 properties
                 .Where(s => s.Name.Equals(property))
                 .Select(s => s.GetValue(filter, null))
                 .FirstOrDefault();
-            return value;
         }
     }
 }

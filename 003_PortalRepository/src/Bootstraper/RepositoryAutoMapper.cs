@@ -15,7 +15,7 @@ namespace Portal.Repository.Bootstraper
             // Id is left unmapped so copying an IUser onto a User never carries over the key; the
             // database row supplies it.
             CreateMap<IUser, User>()
-                .ForMember(x => x.Id, (IMemberConfigurationExpression<IUser> opt) => opt.Ignore());
+                .ForMember(x => x.Id, opt => opt.Ignore());
         }
     }
 }

@@ -14,18 +14,14 @@ namespace Portal.Repository.SkillsCatalog
         public ICurriculumVitae GetByUser(int userId)
         {
             // Returns the first CV for the user, or null if none exists.
-            var result = Get(cv => cv.UserId == userId).FirstOrDefault();
-
-            return result;
+            return Get(cv => cv.UserId == userId).FirstOrDefault();
         }
 
         public ICurriculumVitaePreview GetPreviewByUser(int userId)
         {
             // The "Employer" string must match the navigation property name; it loads employers in
             // the same query so the preview can list them.
-            var result = Get(cv => cv.UserId == userId, includeProperties: "Employer").FirstOrDefault();
-
-            return result;
+            return Get(cv => cv.UserId == userId, includeProperties: "Employer").FirstOrDefault();
         }
     }
 }

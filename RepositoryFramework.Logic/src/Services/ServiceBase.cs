@@ -30,8 +30,7 @@ namespace RepositoryFramework.Logic.Services
         { 
             get
             {
-                P unitOfWorks = this._unitOfWorks;
-                return unitOfWorks.GetTransactional();
+                return _unitOfWorks.GetTransactional();
             }
         }
 
