@@ -4,7 +4,7 @@ using Portal.Models.SkillsCatalog;
 using Portal.Repository.SkillsCatalog;
 using RepositoryFramework;
 using RepositoryFramework.Services;
-using model = Portal.Model;
+using Portal.Model;
 
 namespace Portal.Logic.Services.SkillsCatalog
 {
@@ -28,7 +28,7 @@ namespace Portal.Logic.Services.SkillsCatalog
             _repository = GetReadOnlyUnitOfWork().CurriculumVitaeRepository;
         }
 
-        public ICurriculumVitae GetBy(model.IUser user)
+        public ICurriculumVitae GetBy(IUser user)
         {
             // A null user gives null instead of an error.
             if (user == null)
@@ -36,7 +36,7 @@ namespace Portal.Logic.Services.SkillsCatalog
             return _repository.GetByUser(user.Id);
         }
 
-        public ICurriculumVitaePreview GetPreviewBy(model.IUser user)
+        public ICurriculumVitaePreview GetPreviewBy(IUser user)
         {
             if (user == null)
                 return null;
